@@ -1,0 +1,18 @@
+using System;
+
+namespace Application
+
+{
+  public class Command1 : CsCommand.ICommand
+  {
+    public Subscriber sub { get; set; }
+
+    //----< forward execution of command to client object >-------
+    
+    public void execute(Object sender)
+    {
+      // The publisher is passed as sender; sub must be set before execute runs.
+      sub.eventHandler(sender, this);
+    }
+  }
+}
